@@ -48,9 +48,15 @@ namespace ClaymoreGui
         {
             // Detects a miner that exited or was killed outside this class by looking up processes
             // by image name.
-            if ((this.status == ClaymoreStatus.running) && (this.getProccesses().Length == 0))
+            Process[] procs = this.getProccesses();
+            if ((this.status == ClaymoreStatus.running) && (procs.Length == 0))
             {
                 this.status = ClaymoreStatus.stopped;
+            }
+
+            foreach (Process proc in procs)
+            {
+                proc.Dispose();
             }
 
             return this.status;
@@ -63,6 +69,9 @@ namespace ClaymoreGui
             foreach (Process proc in getProccesses())
             {
                 proc.Kill();
+                // Kill is asynchronous: wait, so that a start right after stop finds no dying miner.
+                proc.WaitForExit();
+                proc.Dispose();
             }
            
         }

@@ -25,7 +25,7 @@ namespace ClaymoreGui
             // -mode is 0 when dual mining is on and 1 for the first coin only.
             string ethCommand =
             string.Format(
-                "-epool {0} -ewal {1} -epsw {2} -eworker {3} -mode {4} {5}",
+                "-epool \"{0}\" -ewal \"{1}\" -epsw \"{2}\" -eworker \"{3}\" -mode {4} {5}",
                 this.EthHost,
                 this.EthWallet,
                 this.EthPw,
@@ -36,14 +36,14 @@ namespace ClaymoreGui
 
             // Built even when dual mining is off, but used only when DualEnabled is true.
             string dualCommand = string.Format(
-                "-dpool {0} -dwal {1} -dpsw {2} -dcoin {3} -dcri {4}",
+                "-dpool \"{0}\" -dwal \"{1}\" -dpsw \"{2}\" -dcoin \"{3}\" -dcri {4}",
                 this.DualHost,
                 this.DualWallet,
                 this.DualPw,
                 this.DualCoin,
                 this.DualInt);
 
-            // Null or empty settings leave an empty slot after their flag in the command line.
+            // Values are quoted, so a null or empty setting still gives its flag an empty value.
             return this.DualEnabled ? string.Format(" {0} {1} ", ethCommand, dualCommand) : ethCommand;
         }
 

@@ -28,7 +28,7 @@ namespace ClaymoreGui
         public void EthOnlyCommandLeavesOutTheDualCoin()
         {
             Assert.Equal(
-                "-epool eth.pool:4444 -ewal 0xabc -epsw x -eworker rig1 -mode 1 -tt 75",
+                "-epool \"eth.pool:4444\" -ewal \"0xabc\" -epsw \"x\" -eworker \"rig1\" -mode 1 -tt 75",
                 this.makeParams(false).getCommand());
         }
 
@@ -36,7 +36,7 @@ namespace ClaymoreGui
         public void DualCommandAddsTheDualCoin()
         {
             Assert.Equal(
-                " -epool eth.pool:4444 -ewal 0xabc -epsw x -eworker rig1 -mode 0 -tt 75 -dpool dcr.pool:3252 -dwal dwal -dpsw dpw -dcoin dcr -dcri 30 ",
+                " -epool \"eth.pool:4444\" -ewal \"0xabc\" -epsw \"x\" -eworker \"rig1\" -mode 0 -tt 75 -dpool \"dcr.pool:3252\" -dwal \"dwal\" -dpsw \"dpw\" -dcoin \"dcr\" -dcri 30 ",
                 this.makeParams(true).getCommand());
         }
 
