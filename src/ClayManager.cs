@@ -48,15 +48,18 @@ namespace ClaymoreGui
         {
             // Detects a miner that exited or was killed outside this class by looking up processes
             // by image name.
-            Process[] procs = this.getProccesses();
-            if ((this.status == ClaymoreStatus.running) && (procs.Length == 0))
+            if (this.status == ClaymoreStatus.running)
             {
-                this.status = ClaymoreStatus.stopped;
-            }
+                Process[] procs = this.getProccesses();
+                if (procs.Length == 0)
+                {
+                    this.status = ClaymoreStatus.stopped;
+                }
 
-            foreach (Process proc in procs)
-            {
-                proc.Dispose();
+                foreach (Process proc in procs)
+                {
+                    proc.Dispose();
+                }
             }
 
             return this.status;
