@@ -12,13 +12,13 @@ namespace ClaymoreGui
     {
         private ClaymoreStatus status;
         private string exe = @"claymore\EthDcrMiner64.exe";
-        private string startocmmand = "";
+        private string startCommand = "";
 
         public string Arguments
         {
             get
             {
-                return startocmmand;
+                return startCommand;
             }
 
         }
@@ -34,7 +34,7 @@ namespace ClaymoreGui
             // directory rather than the assembly folder.
             ProcessStartInfo startInfo = new ProcessStartInfo(exe);
             startInfo.Arguments = pars;
-            this.startocmmand = pars;
+            this.startCommand = pars;
 
             // Status is set before the process exists; getStatus corrects it once no miner process
             // is found.
