@@ -50,7 +50,7 @@ namespace ClaymoreGui
             // by image name.
             if (this.status == ClaymoreStatus.running)
             {
-                Process[] procs = this.getProccesses();
+                Process[] procs = this.getProcesses();
                 if (procs.Length == 0)
                 {
                     this.status = ClaymoreStatus.stopped;
@@ -69,7 +69,7 @@ namespace ClaymoreGui
         {
             // Kills every process with this image name, including miners not started by this
             // instance.
-            foreach (Process proc in getProccesses())
+            foreach (Process proc in getProcesses())
             {
                 proc.Kill();
                 // Kill is asynchronous: wait, so that a start right after stop finds no dying miner.
@@ -79,7 +79,7 @@ namespace ClaymoreGui
            
         }
 
-        private Process[] getProccesses()
+        private Process[] getProcesses()
         {
             return Process.GetProcessesByName("EthDcrMiner64");
         }
