@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Threading;
 using Xunit;
 
 namespace ClaymoreGui
@@ -52,11 +51,6 @@ namespace ClaymoreGui
             Assert.Single(Process.GetProcessesByName("EthDcrMiner64"));
 
             manager.stop();
-            for (int i = 0; i < 50 && manager.getStatus() == ClaymoreStatus.running; i++)
-            {
-                Thread.Sleep(100);
-            }
-
             Assert.Equal(ClaymoreStatus.stopped, manager.getStatus());
         }
     }
